@@ -18,7 +18,7 @@ namespace Objawienia
     /// Lets the user turn reminders on or off. Turning them off cancels the alarm for every
     /// location.
     /// </summary>
-    [Activity(Label = "Activity_Settings", ResizeableActivity = false)]
+    [Activity(Label = "Activity_Settings", MainLauncher = true, ResizeableActivity = false)]
     public class Activity_Settings : AppCompatActivity
     {
         Switch switch1;
