@@ -1,3 +1,4 @@
+using System;
 using AndroidX.AppCompat.App;
 
 using Android.Widget;
@@ -71,6 +72,13 @@ namespace Objawienia
                     }
 
                 }
+                else
+                {
+                    foreach (Class_Lokalizacja lokalizacja in new Class_Lokalizacja_Item().Dodaj_Lokalizacja_Item())
+                    {
+                        SetNotification(lokalizacja);
+                    }
+                }
 
             };
 
@@ -95,6 +103,21 @@ namespace Objawienia
             Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
+        }
+
+        public void SetNotification(Class_Lokalizacja lokalizacja)
+        {
+            var intent = new Intent(Application.Context, typeof(Class_AlarmReceiver))
+                .PutExtra("id", lokalizacja.Id).PutExtra("nazwa", lokalizacja.Nazwa).PutExtra("opis", lokalizacja.Opis)
+                .PutExtra("kraj", lokalizacja.Kraj).PutExtra("rok", lokalizacja.Data.Year)
+                .PutExtra("image", lokalizacja.Image).PutExtra("flag", lokalizacja.Flag);
+            var pendingIntent = PendingIntent.GetBroadcast(Application.Context, lokalizacja.Id, intent, PendingIntentFlags.UpdateCurrent);
+            var alarmManager = GetSystemService(AlarmService).JavaCast<AlarmManager>();
+
+            // The next anniversary of the apparition.
+            DateTime rocznica = lokalizacja.Data.AddYears(DateTime.Now.Year - lokalizacja.Data.Year);
+            rocznica = rocznica < DateTime.Now ? rocznica.AddYears(1) : rocznica;
+            alarmManager.Set(AlarmType.RtcWakeup, new DateTimeOffset(rocznica).ToUnixTimeMilliseconds(), pendingIntent);
         }
 
         public void CancelNotification(int ID)

@@ -18,11 +18,15 @@ public class AppTests
     }
 
     [Fact]
-    public void SwitchShowsAndSavesItsState()
+    public void SwitchSetsEveryAlarmAndCancelsThem()
     {
-        var screens = Run("switch_settings_1");
+        var screens = Run("switch_settings_1\nswitch_settings_1\nswitch_settings_1");
         Assert.Contains("switch_settings_1: off", screens[0]);
-        Assert.Contains("switch_settings_1: on", screens[1]);
-        Assert.True(Preferences.Get("switch1", false));
+        Assert.EndsWith("on\nalarms set: 2", screens[1]);
+        Assert.EndsWith("off\nalarms set: 0", screens[2]);
+        screens = Run("switch_settings_1");
+        Assert.EndsWith("on\nalarms set: 2", screens[0]);
+        Assert.EndsWith("off\nalarms set: 0", screens[1]);
+        Assert.False(Preferences.Get("switch1", true));
     }
 }
