@@ -1,4 +1,6 @@
+using Android.App;
 using Android.Content;
+using AndroidX.Core.App;
 
 namespace Objawienia
 {
@@ -7,6 +9,10 @@ namespace Objawienia
     {
         public override void OnReceive(Context context, Intent intent)
         {
+            int id = intent.GetIntExtra("id", 0);
+            var pendingIntent = PendingIntent.GetActivity(context, id, intent.SetClass(context, typeof(Activity_Reminder)), PendingIntentFlags.UpdateCurrent);
+            NotificationManagerCompat.From(context).Notify(id, new NotificationCompat.Builder(context).SetContentTitle(intent.GetStringExtra("nazwa"))
+                .SetSmallIcon(intent.GetIntExtra("image", 0)).SetContentIntent(pendingIntent).SetAutoCancel(true).Build());
         }
     }
 }

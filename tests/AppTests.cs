@@ -18,15 +18,23 @@ public class AppTests
     }
 
     [Fact]
-    public void SwitchSetsEveryAlarmAndCancelsThem()
+    public void SwitchSetsEveryAlarmAndCancelsThemWithTheirNotifications()
     {
-        var screens = Run("switch_settings_1\nswitch_settings_1\nswitch_settings_1");
+        var screens = Run("switch_settings_1\nalarms\nswitch_settings_1\nswitch_settings_1");
         Assert.Contains("switch_settings_1: off", screens[0]);
-        Assert.EndsWith("on\nalarms set: 2", screens[1]);
-        Assert.EndsWith("off\nalarms set: 0", screens[2]);
+        Assert.EndsWith("on\nnotification 1: Lourdes\nnotification 2: Fatima\nalarms set: 0", screens[2]);
+        Assert.EndsWith("off\nalarms set: 0", screens[3]);
         screens = Run("switch_settings_1");
         Assert.EndsWith("on\nalarms set: 2", screens[0]);
         Assert.EndsWith("off\nalarms set: 0", screens[1]);
         Assert.False(Preferences.Get("switch1", true));
+    }
+
+    [Fact]
+    public void NotificationOpensTheApparitionWhosePictureEnlarges()
+    {
+        var screen = Run("switch_settings_1\nalarms\n1\nimageview_reminder")[4];
+        Assert.Contains("Lourdes Francja 1858r.\ntextview_reminder: W 1858 roku", screen);
+        Assert.Contains("lourdes\nimageview_reminder_flag: flaga_francja\ndialog [OK]: lourdes\nnotification 2", screen);
     }
 }
