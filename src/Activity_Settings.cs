@@ -62,13 +62,12 @@ namespace Objawienia
                 {
                     Class_Lokalizacja_Item = new Class_Lokalizacja_Item();
 
-                    JavaList<Class_Lokalizacja> CLL = Class_Lokalizacja_Item.Dodaj_Lokalizacja_Item();
+                    JavaList<Class_Lokalizacja> lokalizacje = Class_Lokalizacja_Item.Dodaj_Lokalizacja_Item();
 
-                    foreach (Class_Lokalizacja Class_Lokalizacja in CLL)
+                    foreach (Class_Lokalizacja lokalizacja in lokalizacje)
                     {
                         // Each location's Id serves as the request code that identifies its alarm.
-                        int lokalizacjaID = Class_Lokalizacja.Id;
-                        CancelNotification(lokalizacjaID);
+                        CancelNotification(lokalizacja.Id);
                     }
 
                 }
@@ -120,10 +119,9 @@ namespace Objawienia
             alarmManager.Set(AlarmType.RtcWakeup, new DateTimeOffset(rocznica).ToUnixTimeMilliseconds(), pendingIntent);
         }
 
-        public void CancelNotification(int ID)
+        public void CancelNotification(int alarmId)
         {
 
-            int alarmId = ID; //it is the same value you used when creating the notification
             var intent = new Intent(Application.Context, typeof(Class_AlarmReceiver));
             // Cancel only matches an alarm whose intent has the same receiver and request code.
             // Extras are ignored when matching.
