@@ -128,12 +128,9 @@ namespace Objawienia
         /// </summary>
         private string FileToString(string FileName)
         {
-            AssetManager FileManager = this.Assets;
-
-            using (var Reader = new StreamReader(FileManager.Open(FileName)))
+            using (var Reader = new StreamReader(Assets.Open(FileName)))
             {
-                string ReadText = Reader.ReadToEnd();
-                return ReadText;
+                return Reader.ReadToEnd();
 
             }
         }
