@@ -16,8 +16,8 @@ using Microsoft.AppCenter.Crashes;
 namespace Objawienia
 {
     /// <summary>
-    /// Lets the user turn reminders on or off. Turning them off cancels the alarm for every
-    /// location.
+    /// Lets the user turn reminders on or off. Turning them on sets, and turning them off cancels,
+    /// the alarm for every location.
     /// </summary>
     [Activity(Label = "Activity_Settings", MainLauncher = true, ResizeableActivity = false)]
     public class Activity_Settings : AppCompatActivity
